@@ -203,7 +203,7 @@ protected override void OnRender(DrawingContext drawingContext)
         drawingContext.DrawLine(semimarkPen, new Point(0.0, Height - innerY), new Point(Width, Height - innerY));
     }
 
-    if (renderMode == GanttControl.RenderMode.Normal)
+    if (renderMode == GanttControl.RenderMode.Full)
     {
         Pen lightPen = new Pen(m_stroke, thicknessX);
         drawingContext.DrawLine(lightPen, new Point(lineX, boxTop), new Point(lineX, Height - boxTop));

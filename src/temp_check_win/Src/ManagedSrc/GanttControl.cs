@@ -1102,6 +1102,31 @@ namespace PlantSimMngdUI
             }
 
             /// <summary>
+            /// Draw the time ruler: one cell a tick, labelled with the date and time of the tick.
+            /// </summary>
+            protected override void OnScrollRender(
+                DrawingContext drawingContext,
+                double beginning,
+                double end,
+                double scale)
+            {
+                double distance = GetTickDistance(scale);
+                string timeFormat = distance >= 86400 ? null : distance >= 60 ? "t" : distance >= 1 ? "T" : "HH:mm:ss.fff";
+
+                for (double x = Math.Floor(beginning / distance) * distance; x < end; x += distance)
+                {
+                    System.DateTime date = GetDate(m_gantt.GetStartDate(), m_gantt.GetMinDate() + x);
+                    string label = date.ToString("d");
+                    if (timeFormat != null)
+                    {
+                        label += "\n" + date.ToString(timeFormat);
+                    }
+
+                    DrawTextCell(drawingContext, GetFormattedText(label), x - beginning, 0, distance, this.Height, scale, AlignmentX.Left, true);
+                }
+            }
+
+            /// <summary>
             /// Get the distance in seconds between two ticks for the specified scale.
             /// </summary>
             public static double GetTickDistance(
