@@ -31,10 +31,7 @@ namespace b
 	{
 		public ModuleLoadExceptionHandlerException(string message, Exception innerException, Exception nestedException) : base(message, innerException)
 		{
-			NestedException = nestedException;
 		}
-
-		public Exception NestedException { get; }
 	}
 
 	/// <summary>
