@@ -3,6 +3,14 @@
 // lock object that pv/pw count, and the initialize and exit steps that Module1.cs calls.
 internal partial class Module1
 {
+	/// <summary>
+	/// The DLL of Module1's natives. In the original mixed-mode image they (MFC, the C++ runtime,
+	/// the host's exports) lived in this DLL's native half, which a managed-only build does not
+	/// hold. A P/Invoke binds on its first call, so the class loads, and only a call of one of
+	/// those functions fails.
+	/// </summary>
+	internal const string c_nativeModule = "PlantSimMngdUI.dll";
+
 	[System.Runtime.CompilerServices.FixedAddressValueType]
 	internal static bool jv;
 

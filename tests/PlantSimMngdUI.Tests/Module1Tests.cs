@@ -39,5 +39,28 @@ namespace PlantSimMngdUI.Tests
 
             Assert.Equal(0L, cell);
         }
+
+        /// <summary>
+        /// The .NET Framework refuses to load a class with a method marked as unmanaged code
+        /// whose native code is not in the image, DllImport or not; Mono loads it.
+        /// </summary>
+        [Fact]
+        public void NoMethodOfModule1IsMarkedUnmanaged()
+        {
+            var flags = System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic;
+            foreach (var method in typeof(Module1).GetMethods(flags))
+            {
+                System.Reflection.MethodImplAttributes implementation;
+                try
+                {
+                    implementation = method.GetMethodImplementationFlags();
+                }
+                catch (System.IO.FileNotFoundException)
+                {
+                    continue; // Mono reads the signature too: a managed method that returns a WPF type
+                }
+                Assert.True((implementation & System.Reflection.MethodImplAttributes.Unmanaged) == 0, method.Name);
+            }
+        }
     }
 }
