@@ -249,6 +249,7 @@ protected override void OnRender(DrawingContext drawingContext)
         Point textLoc = new Point(4, (Height - ft.Height) * 0.5);
         drawingContext.DrawText(ft, textLoc);
         drawingContext.Pop();
+        drawingContext.Pop(); // Pop the clip too
     }
 }
 }

@@ -51,7 +51,7 @@ private void OnMouseMove(Object sender, MouseEventArgs e)
     m_eventArgs = e;
 
     int tickCount = Environment.TickCount;
-    if (tickCount > m_nextTickCount)
+    if (tickCount - m_nextTickCount > 0) // Wraps with the tick count.
     {
         m_nextTickCount = tickCount + 100;
 

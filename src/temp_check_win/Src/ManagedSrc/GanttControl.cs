@@ -157,12 +157,14 @@ namespace PlantSimMngdUI
 			{
 				RemoveRowInfo(*(long*)m_pRowInfos);
 				MemoryMng.Free(m_pRowInfos);
+				m_pRowInfos = null;
 			}
 
 			if (m_pBoxInfos != null)
 			{
 				RemoveRowInfo(*(long*)m_pBoxInfos);
 				MemoryMng.Free(m_pBoxInfos);
+				m_pBoxInfos = null;
 			}
 
             m_chart.Children.Clear();

@@ -52,6 +52,12 @@ namespace PlantSimMngdUI
 
 		protected override void OnResize(EventArgs e)
 		{
+			if (!Visible)
+			{
+				base.OnResize(e); // Hidden: stays hidden.
+				return;
+			}
+
 			Visible = false;
 			try
 			{
