@@ -155,14 +155,14 @@ namespace PlantSimMngdUI
 		{
 			if (m_pRowInfos != null)
 			{
-				RemoveRowInfo(*(long*)m_pRowInfos);
+				RemoveRowInfo(m_pRowInfos->m_handle);
 				MemoryMng.Free(m_pRowInfos);
 				m_pRowInfos = null;
 			}
 
 			if (m_pBoxInfos != null)
 			{
-				RemoveRowInfo(*(long*)m_pBoxInfos);
+				RemoveRowInfo(m_pBoxInfos->m_handle);
 				MemoryMng.Free(m_pBoxInfos);
 				m_pBoxInfos = null;
 			}
@@ -228,13 +228,13 @@ namespace PlantSimMngdUI
                     m_chart.LayoutTransform = transform;
                 }
 
-                double tmpScale = m_scaleX;
-				double tmpScaleY = m_scaleY;
+                double oldScaleX = m_scaleX;
+				double oldScaleY = m_scaleY;
 
                 m_scaleX = scaleX;
                 m_scaleY = scaleY;
 
-                RefreshScale(tmpScale, tmpScaleY);
+                RefreshScale(oldScaleX, oldScaleY);
             }
         }
 
@@ -290,14 +290,14 @@ namespace PlantSimMngdUI
             cornerPanel.VerticalAlignment = VerticalAlignment.Top;
             cornerPanel.ClipToBounds = true;
 
-            Polyline broder = new Polyline();
-            broder.Points.Add(new Point(c_rowHeaderWidth - 0.5, 0));
-            broder.Points.Add(new Point(c_rowHeaderWidth - 0.5, c_colHeaderHeight - 0.5));
-            broder.Points.Add(new Point(0, c_colHeaderHeight - 0.5));
-            broder.Stroke = SystemColors.ControlDarkDarkBrush;
-            broder.StrokeThickness = 1;
+            Polyline border = new Polyline();
+            border.Points.Add(new Point(c_rowHeaderWidth - 0.5, 0));
+            border.Points.Add(new Point(c_rowHeaderWidth - 0.5, c_colHeaderHeight - 0.5));
+            border.Points.Add(new Point(0, c_colHeaderHeight - 0.5));
+            border.Stroke = SystemColors.ControlDarkDarkBrush;
+            border.StrokeThickness = 1;
 
-            cornerPanel.Children.Add(broder);
+            cornerPanel.Children.Add(border);
             grid.Children.Add(cornerPanel);
             Grid.SetColumn(cornerPanel, 0);
             Grid.SetRow(cornerPanel, 0);
@@ -671,12 +671,12 @@ namespace PlantSimMngdUI
 				return object.ReferenceEquals(box1, box2);
 			}
 
-			GanttPartEvent* e1 = *(GanttPartEvent**)m_partEvents + box1.DataIndex;
-			GanttPartEvent* e2 = *(GanttPartEvent**)m_partEvents + box2.DataIndex;
+			GanttPartEvent* e1 = m_partEvents->m_items + box1.DataIndex;
+			GanttPartEvent* e2 = m_partEvents->m_items + box2.DataIndex;
 
 			if (m_isPartView)
 			{
-				return IsSameResource((GanttEvent*)e1, (GanttEvent*)e2);
+				return IsSameResource(&e1->m_event, &e2->m_event);
 			}
 			else
 			{
@@ -897,8 +897,8 @@ namespace PlantSimMngdUI
                 ScrollViewer scroll = (ScrollViewer)m_chart.Parent;
 
 				Point zoomCenter = e.GetPosition(scroll);
-				double orignalHorizontalOffset = scroll.HorizontalOffset;
-				double newHorizontalOffset = (zoomCenter.X + orignalHorizontalOffset) * factor;
+				double originalHorizontalOffset = scroll.HorizontalOffset;
+				double newHorizontalOffset = (zoomCenter.X + originalHorizontalOffset) * factor;
 				double offset = newHorizontalOffset - zoomCenter.X;
 
                 if (offset < 0)
@@ -906,7 +906,7 @@ namespace PlantSimMngdUI
                     offset = 0;
                 }
 
-                if (offset != orignalHorizontalOffset)
+                if (offset != originalHorizontalOffset)
                 {
                     scroll.ScrollToHorizontalOffset(offset); // Re-draw Gantt chart again.
                 }
