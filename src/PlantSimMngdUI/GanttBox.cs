@@ -157,18 +157,18 @@ protected override void OnRender(DrawingContext drawingContext)
     double boxOriginX = 0.0; // logical
     double borderThickness = m_strokeThickness;
     bool hasInnerLine;
-    double borderThickness2;
+    double innerThickness;
     if (borderThickness >= 2.0)
     {
         hasInnerLine = true;
-        borderThickness2 = 1.0;
+        innerThickness = 1.0;
     }
     else
     {
         hasInnerLine = false;
-        borderThickness2 = 0.0;
+        innerThickness = 0.0;
     }
-    double outerThickness = borderThickness - borderThickness2;
+    double outerThickness = borderThickness - innerThickness;
 
     double thicknessX = outerThickness * pixelX;
     double thicknessY = outerThickness * pixelY;
@@ -198,22 +198,22 @@ protected override void OnRender(DrawingContext drawingContext)
 
     if (hasInnerLine)
     {
-        Pen semimarkPen = new Pen(SystemColors.WindowBrush, borderThickness2 * pixelY);
-        drawingContext.DrawLine(semimarkPen, new Point(0.0, innerY), new Point(Width, innerY));
-        drawingContext.DrawLine(semimarkPen, new Point(0.0, Height - innerY), new Point(Width, Height - innerY));
+        Pen innerPen = new Pen(SystemColors.WindowBrush, innerThickness * pixelY);
+        drawingContext.DrawLine(innerPen, new Point(0.0, innerY), new Point(Width, innerY));
+        drawingContext.DrawLine(innerPen, new Point(0.0, Height - innerY), new Point(Width, Height - innerY));
     }
 
     if (renderMode == GanttControl.RenderMode.Full)
     {
-        Pen lightPen = new Pen(m_stroke, thicknessX);
-        drawingContext.DrawLine(lightPen, new Point(lineX, boxTop), new Point(lineX, Height - boxTop));
-        drawingContext.DrawLine(lightPen, new Point(Width - lineX, boxTop), new Point(Width - lineX, Height - boxTop));
+        Pen sidePen = new Pen(m_stroke, thicknessX);
+        drawingContext.DrawLine(sidePen, new Point(lineX, boxTop), new Point(lineX, Height - boxTop));
+        drawingContext.DrawLine(sidePen, new Point(Width - lineX, boxTop), new Point(Width - lineX, Height - boxTop));
 
         if (hasInnerLine && Width > (thicknessX * 2.0))
         {
-            Pen semilightPen = new Pen(SystemColors.WindowBrush, borderThickness2 * pixelX);
-            drawingContext.DrawLine(semilightPen, new Point(innerX, innerY), new Point(innerX, Height - innerY));
-            drawingContext.DrawLine(semilightPen, new Point(Width - innerX, innerY), new Point(Width - innerX, Height - innerY));
+            Pen innerSidePen = new Pen(SystemColors.WindowBrush, innerThickness * pixelX);
+            drawingContext.DrawLine(innerSidePen, new Point(innerX, innerY), new Point(innerX, Height - innerY));
+            drawingContext.DrawLine(innerSidePen, new Point(Width - innerX, innerY), new Point(Width - innerX, Height - innerY));
         }
     }
 

@@ -84,8 +84,8 @@ public abstract class HeaderCanvas : MouseHoverCanvas
                 // Draw Border
                 if (m_orientation == Orientation.Horizontal)
                 {
-                    double left = this.Height - borderThickness, top = this.Width;
-                    Point point2 = new Point(top, left);
+                    double top = this.Height - borderThickness, left = this.Width;
+                    Point point2 = new Point(left, top);
                     Point point1 = new Point(0.0, this.Height - borderThickness);
                     drawingContext.DrawLine(m_borderPen, point1, point2);
                 }

@@ -16,24 +16,24 @@ public class MouseHoverCanvas : Canvas
 // MouseLag event declaration
 public event MouseEventHandler MouseLag;
 // MouseLag event raiser
-protected void raise_MouseLag(Object value0, MouseEventArgs value1)
+protected void raise_MouseLag(Object sender, MouseEventArgs e)
 {
     var handler = MouseLag;
     if (handler != null)
     {
-        handler(value0, value1);
+        handler(sender, e);
     }
 }
 
 // MouseHover event declaration
 public event MouseEventHandler MouseHover;
 // MouseHover event raiser
-protected void raise_MouseHover(Object value0, MouseEventArgs value1)
+protected void raise_MouseHover(Object sender, MouseEventArgs e)
 {
     var handler = MouseHover;
     if (handler != null)
     {
-        handler(value0, value1);
+        handler(sender, e);
     }
 }
 
