@@ -643,9 +643,7 @@ internal partial class Module1
 
 	internal static unsafe string nj(sbyte* str)
 	{
-		System.IntPtr pointer;
-		char* value = qm(str);
-		pointer = new System.IntPtr(value);
+		System.IntPtr pointer = new System.IntPtr(qm(str));
 		return System.Runtime.InteropServices.Marshal.PtrToStringUni(pointer);
 	}
 
@@ -697,16 +695,7 @@ internal partial class Module1
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static bool __scrt_is_safe_for_managed_code()
 	{
-		int value;
-		if (__scrt_native_dllmain_reason > 1)
-		{
-			value = 1;
-		}
-		else
-		{
-			value = 0;
-		}
-		return (byte)value != 0;
+		return __scrt_native_dllmain_reason > 1;
 	}
 
 	[System.Security.SecuritySafeCritical]
@@ -720,20 +709,7 @@ internal partial class Module1
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static bool ok()
 	{
-		int value;
-		if (oi() && !jv)
-		{
-			value = 1;
-		}
-		else if (oj() && !kb && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized)
-		{
-			value = 1;
-		}
-		else
-		{
-			value = 0;
-		}
-		return (byte)value != 0;
+		return (oi() && !jv) || (oj() && !kb && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized);
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -822,7 +798,7 @@ internal partial class Module1
 		{
 			bool isLastUser = System.Threading.Interlocked.Decrement(ref jw) == 0;
 			pd();
-			if ((byte)(isLastUser ? 1 : 0) != 0)
+			if (isLastUser)
 			{
 				pf();
 			}
@@ -836,7 +812,7 @@ internal partial class Module1
 	{
 		try
 		{
-			bool isLastUser = (byte)(System.Threading.Interlocked.Decrement(ref jw) == 0 ? 1 : 0) != 0;
+			bool isLastUser = System.Threading.Interlocked.Decrement(ref jw) == 0;
 			pd();
 			if (isLastUser)
 			{
@@ -955,16 +931,7 @@ internal partial class Module1
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static bool pu()
 	{
-		int value;
-		if (ps() == null)
-		{
-			value = 0;
-		}
-		else
-		{
-			value = 1;
-		}
-		return (byte)value != 0;
+		return ps() != null;
 	}
 
 	[System.Security.SecurityCritical]
@@ -1052,9 +1019,8 @@ internal partial class Module1
 	[System.Security.SecurityCritical]
 	internal static unsafe int _initatexit_m()
 	{
-		bool expected = true;
 		int result = 0;
-		if (qb() == expected)
+		if (qb())
 		{
 			System.IntPtr buffer = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
 			kn = (delegate*<void>*)EncodePointer(buffer.ToPointer());
@@ -1069,8 +1035,7 @@ internal partial class Module1
 	[System.Security.SecurityCritical]
 	internal static unsafe int _initatexit_app_domain()
 	{
-		bool expected = true;
-		if (qb() == expected)
+		if (qb())
 		{
 			System.IntPtr buffer = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
 			__onexitbegin_app_domain = (delegate*<void>*)EncodePointer(buffer.ToPointer());
