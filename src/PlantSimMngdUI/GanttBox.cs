@@ -121,7 +121,6 @@ public Rect GetRect()
 /// <summary>
 /// HitTest method
 /// </summary>
-[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 public Boolean HitTest(Point point)
 {
     double scaleX = 0.0, scaleY = 0.0;

@@ -122,8 +122,7 @@ public abstract class HeaderCanvas : MouseHoverCanvas
             }
             catch (Exception ex)
             {
-                String message = ex.Message;
-                Debug.WriteLine("HeaderCanvas::OnRender: " + message);
+                Debug.WriteLine("HeaderCanvas::OnRender: " + ex.Message);
             }
         }
     }
@@ -171,7 +170,7 @@ public abstract class HeaderCanvas : MouseHoverCanvas
         return GetFormattedText(text, 11.0);
     }
 
-    protected void DrawTextCell(DrawingContext drawingContext, FormattedText text, double left, double top, double width, double height, double scale, AlignmentX alignX, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool adjustX)
+    protected void DrawTextCell(DrawingContext drawingContext, FormattedText text, double left, double top, double width, double height, double scale, AlignmentX alignX, bool adjustX)
     {
         // prepare guidelines
         double borderThickness = m_borderPen.Thickness;
