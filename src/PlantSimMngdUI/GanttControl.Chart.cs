@@ -68,7 +68,6 @@ namespace PlantSimMngdUI
             Mouse.OverrideCursor = Cursors.Wait;
 
             Release();
-            m_pRowInfos = null;
 
             m_partEventCount = m_partEvents->m_count;
             m_resourceEventCount = m_resourceEvents->m_count;
