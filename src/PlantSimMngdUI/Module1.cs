@@ -792,7 +792,7 @@ internal partial class Module1
 	[System.Security.SecurityCritical]
 	[System.Runtime.ConstrainedExecution.PrePrepareMethod]
 	[System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
-	internal static void pg(object A_0, System.EventArgs A_1)
+	internal static void pg(object sender, System.EventArgs e)
 	{
 		if (jx != 0 && System.Threading.Interlocked.Exchange(ref jo, 1) == 0)
 		{
